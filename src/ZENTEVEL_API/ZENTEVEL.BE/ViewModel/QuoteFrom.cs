@@ -1,0 +1,8 @@
+namespace ZENTEVEL.BE.ViewModel
+{
+    public class QuoteFrom
+    {
+        public int QuoteFromID { get; set; }
+        public string QuoteFromName { get; set; }
+    }
+}
