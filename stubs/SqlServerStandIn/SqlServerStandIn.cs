@@ -135,7 +135,7 @@ public class StandInCommand : DbCommand, ICloneable
         return reader;
     }
 
-    static string ToSqlite(string sql) => Regex.Replace(Regex.Replace(sql, @"\[?dbo\]?\.", "").Replace("INSERT [", "INSERT INTO [").Replace("DELETE [", "DELETE FROM [").Replace("(max)", "")
+    static string ToSqlite(string sql) => Regex.Replace(Regex.Replace(sql, @"\[?dbo\]?\.", "").Replace("INSERT [", "INSERT INTO [").Replace("DELETE [", "DELETE FROM [")
         .Replace("@@ROWCOUNT", "changes()").Replace("scope_identity()", "last_insert_rowid()").Replace("NEWID()", "randomblob(16)")
         .Replace("\nSELECT", ";\nSELECT"), @"(?s)TOP \(([^)]+)\)(.*)", "$2 LIMIT $1");
 }
