@@ -11,6 +11,7 @@ namespace ZENTEVEL.DAL
 {
     public class QuoteDAL
     {
+        [ThreadStatic]
         static ZENTEVELEntities dbContext = new ZENTEVELEntities();
 
         #region "Class Constructor"
