@@ -125,12 +125,12 @@ namespace ZENTEVEL.DAL
         /// <returns></returns>
         public static ZENTEVEL.BE.Models.Contact GetContactDetails(String quoteId)
         {
-            ZENTEVEL.BE.Models.Contact _contractInformation = new ZENTEVEL.BE.Models.Contact();
+            ZENTEVEL.BE.Models.Contact _contactInformation = new ZENTEVEL.BE.Models.Contact();
             try
             {
                 using (dbContext = new ZENTEVELEntities())
                 {
-                    _contractInformation = dbContext.Database.SqlQuery<ZENTEVEL.BE.Models.Contact>("GetContactDetailsByQuoteID @QuoteID",
+                    _contactInformation = dbContext.Database.SqlQuery<ZENTEVEL.BE.Models.Contact>("GetContactDetailsByQuoteID @QuoteID",
                  new SqlParameter("@QuoteID", SqlDbType.VarChar, 100) { Value = quoteId }).Single();
                 }
             }
@@ -138,7 +138,7 @@ namespace ZENTEVEL.DAL
             {
                 SystemMessaging.WriteToLog("Error in GetContactDetails() method of QuoteDAL.cs file.", error);
             }
-            return _contractInformation;
+            return _contactInformation;
         }
 
 
@@ -150,12 +150,12 @@ namespace ZENTEVEL.DAL
         public static ZENTEVEL.BE.Models.Contact GetContactInformation(int contactID)
         {
 
-            ZENTEVEL.BE.Models.Contact _contractInformation = new ZENTEVEL.BE.Models.Contact();
+            ZENTEVEL.BE.Models.Contact _contactInformation = new ZENTEVEL.BE.Models.Contact();
             try
             {
                 using (dbContext = new ZENTEVELEntities())
                 {
-                    _contractInformation = dbContext.Database.SqlQuery<ZENTEVEL.BE.Models.Contact>("[dbo].GetContactInformation @ContactID",
+                    _contactInformation = dbContext.Database.SqlQuery<ZENTEVEL.BE.Models.Contact>("[dbo].GetContactInformation @ContactID",
                  new SqlParameter("@ContactID", SqlDbType.Int) { Value = contactID }).Single();
                 }
             }
@@ -163,7 +163,7 @@ namespace ZENTEVEL.DAL
             {
                 SystemMessaging.WriteToLog("Error in GetContactInformation() method of QuoteDAL.cs file.", error);
             }
-            return _contractInformation;
+            return _contactInformation;
         }
     }
 
