@@ -34,7 +34,7 @@ namespace ZENTEVEL.DAL
             int valReturn = 0;
             try
             {
-                using (ZENTEVELEntities objDB = dbContext = new ZENTEVELEntities())
+                using (dbContext = new ZENTEVELEntities())
                 {
                     SqlParameter @RetVal = new SqlParameter();
                     @RetVal.ParameterName = "@RetVal";
